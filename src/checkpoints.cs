@@ -58,6 +58,7 @@ public class checkpoints : MonoBehaviour {
 					
 					T.text = " Lap: " + NumOfLaps + "/" + NumOfLaps;
 				
+				visualAid();
 			}
 		}
 	}

@@ -33,6 +33,14 @@ public class RaceTests {
 	}
 	
 	[Fact]
+	public void PassingACheckpointLightsTheNext () {
+		Race race = new Race(2, 3);
+		Assert.Equal("0 | Lap: 1/2 | 0.2 0.8 0.2", race.Pass("0"));
+		race.Pass("1");
+		Assert.Equal("2 | Lap: 1/2 | 0.8 0.2 0.2", race.Pass("2"));
+	}
+	
+	[Fact]
 	public void OtherCollidersAndCheckpointsOutOfOrderChangeNothing () {
 		Race race = new Race(2, 3);
 		race.Pass("0");
